@@ -1,4 +1,4 @@
-// Plain stand-in for the maker's Fennotor sign-in: the user's answers come from the environment.
+// Plain stand-in for the maker's Fennotor sign-in; the user's answers are environment variables.
 using Fennotor.Connections.Uni;
 using Fennotor.Login.UniV3.Exceptions;
 using System;

@@ -28,6 +28,6 @@ public class UniV3LoginTests
     {
         Assert.Null(Run(null, "12;2026", u => u.Login("App")));
         Assert.Null(Run("srv;7;anna", null, u => u.Login("App")));
-        Assert.Null(Run(null, "12;2026", u => u.LoginWithClient("App", 3, 2025)));
+        Assert.Null(Run(null, null, u => u.LoginWithClient("App", 3, 2025)));
     }
 }
