@@ -31,7 +31,7 @@ namespace RalnoRix
             catch (Exception ex)
             {
                 // The full exception text, stack trace included, is shown to the user.
-                System.Windows.Forms.MessageBox.Show("Det oppstod en feil ved pålogging/klientvalg: " + ex);
+                MessageBox.Show("Det oppstod en feil ved pålogging/klientvalg: " + ex);
                 return null;
             }
         }
@@ -62,7 +62,7 @@ namespace RalnoRix
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(
+                MessageBox.Show(
                     string.Format("Det oppstod en feil ved pålogging til klient nr. {0} år {1}: {2}", clientNo, clientYear, ex)
                 );
                 return null;
