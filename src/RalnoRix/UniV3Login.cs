@@ -23,8 +23,7 @@ namespace RalnoRix
                 IUniConnectionInfo info = FennotorUniLogin.Login();
                 // The 0 is passed through with the first sign-in result; a null return reaches the
                 // catch-all.
-                IUniConnectionInfo info2 = FennotorUniLogin.SelectClient(info, appName, 0);
-                return info2.CreateUS();
+                return FennotorUniLogin.SelectClient(info, appName, 0).CreateUS();
             }
             catch (UniLoginCancelledException) { return null; }
             catch (UniClientSelectCancelledException) { return null; }
